@@ -1,0 +1,18 @@
+using System.Runtime.InteropServices;
+
+using Sytazo.X11.BaseTypes;
+
+namespace Sytazo.X11.Structs;
+
+/// <summary>
+/// Sequential layout must mirror Xlib's header, so fields cannot be reordered or added.
+/// </summary>
+[StructLayout(LayoutKind.Sequential)]
+public struct XKeymapEvent
+{
+    public int      type;
+    public nuint    serial;
+    public Bool     send_event;
+    public P<Display> display;
+    public Window   window;
+}
