@@ -1,0 +1,40 @@
+using Sytazo.X11.BaseTypes;
+using Sytazo.X11.Structs;
+using Xunit;
+
+namespace Sytazo.X11.Tests;
+
+public class ImageTests : XServerTest
+{
+    private const int ZPixmap = 2;
+
+    /// <summary>
+    /// The pixel at x, y of the drawable, read through XGetImage and released as its caller must.
+    /// </summary>
+    private unsafe uint Pixel(Drawable d, int x, int y)
+    {
+        var image = X11.XGetImage(D, d, x, y, 1, 1, nuint.MaxValue, ZPixmap);
+        var pixel = *(uint*)image.Value.data & 0xFFFFFF;
+        X11.XFree(image.Value.data);
+        X11.XFree(image);
+        return pixel;
+    }
+
+    [Fact]
+    public unsafe void CapturesAWindowsPixels()
+    {
+        var w = CreateWindow(10, 10, 40, 30, 0xFF8000);
+        Native.XSync(D, false);
+        var image = X11.XGetImage(D, w, 0, 0, 40, 30, nuint.MaxValue, ZPixmap);
+        Assert.NotEqual(0, (nint)image);
+        ref var i = ref image.Value;
+        Assert.Equal((40, 30, Depth, 32), (i.width, i.height, i.depth, i.bits_per_pixel));
+        Assert.True(i.bytes_per_line >= 40 * 4);
+        Assert.Equal(0xFF0000u, (nuint)i.red_mask);
+        var last = *(uint*)(i.data + 29 * i.bytes_per_line + 39 * 4);
+        Assert.Equal(0xFF8000u, last & 0xFFFFFF);
+        X11.XFree(i.data);
+        X11.XFree(image);
+        Assert.Equal(0xFF8000u, Pixel(w, 0, 0));
+    }
+}
