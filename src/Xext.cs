@@ -19,5 +19,5 @@ public class Xext
         int x_off, int y_off, XRectangle[] rectangles,
         int n_rects, int op, int ordering);
 
-    private const string LibraryName = "libXi.so.6";
+    private const string LibraryName = "libXext.so.6";
 }

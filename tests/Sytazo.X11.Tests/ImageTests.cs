@@ -37,4 +37,20 @@ public class ImageTests : XServerTest
         X11.XFree(image);
         Assert.Equal(0xFF8000u, Pixel(w, 0, 0));
     }
+
+    [Fact]
+    public void ShapesAWindowSoTheRootShowsThroughOutsideTheRectangle()
+    {
+        const int ShapeBounding = 0, ShapeSet = 0, Unsorted = 0;
+        var root = Pixel(Root, 290, 290);
+        var w = CreateWindow(200, 200, 100, 100, 0xFF0000 ^ root);
+        Native.XSync(D, false);
+        Assert.Equal(0xFF0000 ^ root, Pixel(Root, 290, 290));
+
+        XRectangle[] rectangles = [new XRectangle { x = 0, y = 0, width = 50, height = 50 }];
+        Xext.XShapeCombineRectangles(D, w, ShapeBounding, 0, 0, rectangles, 1, ShapeSet, Unsorted);
+        Native.XSync(D, false);
+        Assert.Equal(root, Pixel(Root, 290, 290));
+        Assert.Equal(0xFF0000 ^ root, Pixel(Root, 210, 210));
+    }
 }
