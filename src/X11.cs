@@ -131,8 +131,8 @@ public class X11
     [DllImport(LibraryName, EntryPoint = "XInternAtoms")]
     public static extern int XInternAtoms(
         P<Display> display,
-        [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPUTF8Str)] string[] atom_names,
-        int atom_count, bool only_if_exists, Atom[] atoms);
+        [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPStr)] string[] atom_names,
+        int atom_count, bool only_if_exists, [Out] Atom[] atoms);
 
     [DllImport(LibraryName, EntryPoint = "XKeysymToKeycode")]
     public static extern KeyCode XKeysymToKeycode(P<Display> display, KeySym keysym);
