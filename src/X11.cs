@@ -40,7 +40,7 @@ public class X11
     [DllImport(LibraryName, EntryPoint = "XDefaultRootWindow")]
     public static extern Window XDefaultRootWindow(P<Display> display);
 
-    [DllImport(LibraryName, EntryPoint = "XDefaultScreen")]
+    [DllImport(LibraryName, EntryPoint = "XDefaultScreenOfDisplay")]
     public static extern P<Screen> XDefaultScreen(P<Display> display);
 
     [DllImport(LibraryName, EntryPoint = "XDisplayHeight")]
