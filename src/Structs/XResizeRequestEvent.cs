@@ -14,7 +14,6 @@ public struct XResizeRequestEvent
     public nuint    serial;
     public Bool     send_event;
     public P<Display> display;
-    public Window   @event;
     public Window   window;
     public int      width;
     public int      height;

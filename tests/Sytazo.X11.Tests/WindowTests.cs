@@ -68,7 +68,9 @@ public class WindowTests : XServerTest
     public void DeliversTypedEventsToASelectingClient()
     {
         var w = CreateWindow(0, 0, 10, 10, map: false);
-        X11.XSelectInput(D, w, StructureNotifyMask | PropertyChangeMask);
+        const nint ResizeRedirectMask = 1 << 18;
+        const int ResizeRequest = 25;
+        X11.XSelectInput(D, w, StructureNotifyMask | PropertyChangeMask | ResizeRedirectMask);
 
         X11.XMapWindow(D, w);
         var map = WaitFor(D, MapNotify).xmap;
@@ -79,6 +81,11 @@ public class WindowTests : XServerTest
         var configure = WaitFor(D, ConfigureNotify).xconfigure;
         Assert.Equal((nuint)w, (nuint)configure.window);
         Assert.Equal((10, 20, 30, 40), (configure.x, configure.y, configure.width, configure.height));
+        var other = X11.XOpenDisplay(null);
+        Native.XMoveResizeWindow(other, w, 10, 20, 50, 60);
+        X11.XCloseDisplay(other);
+        var resize = WaitFor(D, ResizeRequest).xresizerequest;
+        Assert.Equal(((nuint)w, 50, 60), ((nuint)resize.window, resize.width, resize.height));
 
         Atom atom = X11.XInternAtom(D, "SYTAZO_EVENT", false);
         X11.XChangeProperty(D, w, atom, atom, 8, 0, 0, 0);
