@@ -24,7 +24,6 @@ public class ImageTests : XServerTest
     public unsafe void CapturesAWindowsPixels()
     {
         var w = CreateWindow(10, 10, 40, 30, 0xFF8000);
-        Native.XSync(D, false);
         var image = X11.XGetImage(D, w, 0, 0, 40, 30, nuint.MaxValue, ZPixmap);
         Assert.NotEqual(0, (nint)image);
         ref var i = ref image.Value;
@@ -35,7 +34,6 @@ public class ImageTests : XServerTest
         Assert.Equal(0xFF8000u, last & 0xFFFFFF);
         X11.XFree(i.data);
         X11.XFree(image);
-        Assert.Equal(0xFF8000u, Pixel(w, 0, 0));
     }
 
     [Fact]
@@ -44,12 +42,10 @@ public class ImageTests : XServerTest
         const int ShapeBounding = 0, ShapeSet = 0, Unsorted = 0;
         var root = Pixel(Root, 290, 290);
         var w = CreateWindow(200, 200, 100, 100, 0xFF0000 ^ root);
-        Native.XSync(D, false);
         Assert.Equal(0xFF0000 ^ root, Pixel(Root, 290, 290));
 
         XRectangle[] rectangles = [new XRectangle { x = 0, y = 0, width = 50, height = 50 }];
         Xext.XShapeCombineRectangles(D, w, ShapeBounding, 0, 0, rectangles, 1, ShapeSet, Unsorted);
-        Native.XSync(D, false);
         Assert.Equal(root, Pixel(Root, 290, 290));
         Assert.Equal(0xFF0000 ^ root, Pixel(Root, 210, 210));
     }

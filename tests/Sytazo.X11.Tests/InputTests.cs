@@ -1,6 +1,5 @@
 using Sytazo.X11.BaseTypes;
 using Sytazo.X11.Structs;
-using System.Runtime.InteropServices;
 using Xunit;
 
 namespace Sytazo.X11.Tests;
