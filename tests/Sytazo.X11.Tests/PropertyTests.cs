@@ -1,6 +1,5 @@
 using Sytazo.X11.BaseTypes;
 using System.Runtime.InteropServices;
-using System.Text;
 using Xunit;
 
 namespace Sytazo.X11.Tests;
