@@ -8,11 +8,12 @@ namespace Sytazo.X11.Structs;
 /// Sequential layout must mirror Xlib's header, so fields cannot be reordered or added.
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
-public struct XKeymapEvent
+public unsafe struct XKeymapEvent
 {
     public int      type;
     public nuint    serial;
     public Bool     send_event;
     public P<Display> display;
     public Window   window;
+    public fixed byte key_vector[32];
 }
