@@ -24,7 +24,7 @@ public class Xi
 
     public static bool XIMaskIsSet(byte[] mask, int @event)
     {
-        return (mask[@event >> 3] & (byte)(1 << (@event & 7))) != 0;
+        return (mask[@event >> 3] & (1 << (@event & 7))) != 0;
     }
 
     /// <summary>
