@@ -7,9 +7,9 @@ public struct Atom
 {
     private nuint _value;
 
-    public static implicit operator nuint(Atom w)
+    public static implicit operator nuint(Atom atom)
     {
-        return w._value;
+        return atom._value;
     }
 
     public static implicit operator Atom(nuint value)
@@ -17,9 +17,9 @@ public struct Atom
         return new() { _value = value };
     }
 
-    public static implicit operator nint(Atom w)
+    public static implicit operator nint(Atom atom)
     {
-        return (nint)w._value;
+        return (nint)atom._value;
     }
 
     /// <summary>

@@ -7,9 +7,9 @@ public struct Time
 {
     private nuint _value;
 
-    public static implicit operator nuint(Time w)
+    public static implicit operator nuint(Time time)
     {
-        return w._value;
+        return time._value;
     }
 
     public static implicit operator Time(nuint value)
