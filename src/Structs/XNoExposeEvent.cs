@@ -14,10 +14,10 @@ public struct XNoExposeEvent
     public nuint    serial;
     public Bool     send_event;
     public P<Display> display;
+    public Drawable drawable;
     /// <summary>
     /// These codes identify the request that caused this event.
     /// </summary>
-    public Drawable drawable;
     public int      major_code;
     public int      minor_code;
 }
